@@ -9,9 +9,8 @@ namespace WindowsApplication1
         public Form1()
         {
             InitializeComponent();
-            // Graphics from CreateGraphics is not kept by the form's repaint, so the diagram is
-            // lost when the window is covered or redrawn.
-            g = this.CreateGraphics();
+            this.BackgroundImage = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
+            g = Graphics.FromImage(this.BackgroundImage);
         }
         Graphics g;
         private void button1_Click(object sender, EventArgs e)
@@ -27,8 +26,6 @@ namespace WindowsApplication1
                 // Next's upper bound is exclusive: coordinates fall in 35..259.
                 x[n] = rn.Next(35, 260);
                 y[n] = rn.Next(35, 260);
-                // The point markers are painted before the scan, and the scan paints over them.
-                g.FillEllipse(new SolidBrush(Color.Black), x[n], y[n], 4, 4);
             }
             // Scans 35..269 on both axes while points are drawn from 35..259, so cells extend past
             // the outermost points. Each pixel gets a 2x2 dot, so neighbours overlap by one pixel.
@@ -89,6 +86,9 @@ namespace WindowsApplication1
                     }
 
                 }
+            for(int n=0;n<7;n++)
+                g.FillEllipse(new SolidBrush(Color.Black), x[n], y[n], 4, 4);
+            this.Invalidate();
         }
     }
 }
