@@ -58,36 +58,36 @@ namespace WindowsApplication1
                     // show as gaps.
                     if (d3 < d4 & d3 < d5 & d3 < d6 & d3 < d7 & d3 < d8 & d3 < d9)
                     {
-                        g.FillEllipse(new SolidBrush(Color.Black), j, k, 2, 2);
+                        g.FillEllipse(Brushes.Black, j, k, 2, 2);
                     }
                     if (d4 < d3 & d4 < d5 & d4 < d6 & d4 < d7 & d4 < d8 & d4 < d9)
                     {
-                        g.FillEllipse(new SolidBrush(Color.Beige), j, k, 2, 2);
+                        g.FillEllipse(Brushes.Beige, j, k, 2, 2);
                     }
                     if (d5 < d3 & d5 < d4 & d5 < d6 & d5 < d7 & d5 < d8 & d5 < d9)
                     {
-                        g.FillEllipse(new SolidBrush(Color.Aquamarine), j, k, 2, 2);
+                        g.FillEllipse(Brushes.Aquamarine, j, k, 2, 2);
                     }
                     if (d6 < d3 & d6 < d4 & d6 < d5 & d6 < d7 & d6 < d8 & d6 < d9)
                     {
-                        g.FillEllipse(new SolidBrush(Color.DeepPink), j, k, 2, 2);
+                        g.FillEllipse(Brushes.DeepPink, j, k, 2, 2);
                     }
                     if (d7 < d3 & d7 < d4 & d7 < d5 & d7 < d6 & d7 < d8 & d7 < d9)
                     {
-                        g.FillEllipse(new SolidBrush(Color.DarkRed), j, k, 2, 2);
+                        g.FillEllipse(Brushes.DarkRed, j, k, 2, 2);
                     }
                     if (d8 < d3 & d8 < d4 & d8 < d5 & d8 < d6 & d8 < d7 & d8 < d9)
                     {
-                        g.FillEllipse(new SolidBrush(Color.CadetBlue), j, k, 2, 2);
+                        g.FillEllipse(Brushes.CadetBlue, j, k, 2, 2);
                     }
                     if (d9 < d3 & d9 < d4 & d9 < d5 & d9 < d6 & d9 < d7 & d9 < d8)
                     {
-                        g.FillEllipse(new SolidBrush(Color.Green), j, k, 2, 2);
+                        g.FillEllipse(Brushes.Green, j, k, 2, 2);
                     }
 
                 }
             for(int n=0;n<7;n++)
-                g.FillEllipse(new SolidBrush(Color.Black), x[n], y[n], 4, 4);
+                g.FillEllipse(Brushes.Black, x[n], y[n], 4, 4);
             this.Invalidate();
         }
     }
