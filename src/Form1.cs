@@ -20,7 +20,7 @@ namespace WindowsApplication1
             Random rn = new Random();
             int[] x = new int[7];
             int[] y = new int[7];
-            double d1, d2, d3, d4, d5, d6, d7, d8, d9;
+            double dx, dy, dist0, dist1, dist2, dist3, dist4, dist5, dist6;
             for(int n=0;n<7;n++)
             {
                 // Next's upper bound is exclusive: coordinates fall in 35..259.
@@ -32,55 +32,55 @@ namespace WindowsApplication1
             for (int j = 35; j < 270; j++)
                 for (int k = 35; k < 270; k++)
                 {
-                    d1 = Math.Abs(x[0] - j);
-                    d2 = Math.Abs(y[0] - k);
-                    d3 = Math.Sqrt(d1 * d1 + d2 * d2);
-                    d1 = Math.Abs(x[1] - j);
-                    d2 = Math.Abs(y[1] - k);
-                    d4 = Math.Sqrt(d1 * d1 + d2 * d2);
-                    d1 = Math.Abs(x[2] - j);
-                    d2 = Math.Abs(y[2] - k);
-                    d5 = Math.Sqrt(d1 * d1 + d2 * d2);
-                    d1 = Math.Abs(x[3] - j);
-                    d2 = Math.Abs(y[3] - k);
-                    d6 = Math.Sqrt(d1 * d1 + d2 * d2);
-                    d1 = Math.Abs(x[4] - j);
-                    d2 = Math.Abs(y[4] - k);
-                    d7 = Math.Sqrt(d1 * d1 + d2 * d2);
-                    d1 = Math.Abs(x[5] - j);
-                    d2 = Math.Abs(y[5] - k);
-                    d8 = Math.Sqrt(d1 * d1 + d2 * d2);
-                    d1 = Math.Abs(x[6] - j);
-                    d2 = Math.Abs(y[6] - k);
-                    d9 = Math.Sqrt(d1 * d1 + d2 * d2);
+                    dx = Math.Abs(x[0] - j);
+                    dy = Math.Abs(y[0] - k);
+                    dist0 = Math.Sqrt(dx * dx + dy * dy);
+                    dx = Math.Abs(x[1] - j);
+                    dy = Math.Abs(y[1] - k);
+                    dist1 = Math.Sqrt(dx * dx + dy * dy);
+                    dx = Math.Abs(x[2] - j);
+                    dy = Math.Abs(y[2] - k);
+                    dist2 = Math.Sqrt(dx * dx + dy * dy);
+                    dx = Math.Abs(x[3] - j);
+                    dy = Math.Abs(y[3] - k);
+                    dist3 = Math.Sqrt(dx * dx + dy * dy);
+                    dx = Math.Abs(x[4] - j);
+                    dy = Math.Abs(y[4] - k);
+                    dist4 = Math.Sqrt(dx * dx + dy * dy);
+                    dx = Math.Abs(x[5] - j);
+                    dy = Math.Abs(y[5] - k);
+                    dist5 = Math.Sqrt(dx * dx + dy * dy);
+                    dx = Math.Abs(x[6] - j);
+                    dy = Math.Abs(y[6] - k);
+                    dist6 = Math.Sqrt(dx * dx + dy * dy);
                     // Strict < on every comparison: a pixel equidistant from two or more points
                     // matches none of these tests and keeps whatever was under it, so boundaries
                     // show as gaps.
-                    if (d3 < d4 & d3 < d5 & d3 < d6 & d3 < d7 & d3 < d8 & d3 < d9)
+                    if (dist0 < dist1 & dist0 < dist2 & dist0 < dist3 & dist0 < dist4 & dist0 < dist5 & dist0 < dist6)
                     {
                         g.FillEllipse(Brushes.Black, j, k, 2, 2);
                     }
-                    if (d4 < d3 & d4 < d5 & d4 < d6 & d4 < d7 & d4 < d8 & d4 < d9)
+                    if (dist1 < dist0 & dist1 < dist2 & dist1 < dist3 & dist1 < dist4 & dist1 < dist5 & dist1 < dist6)
                     {
                         g.FillEllipse(Brushes.Beige, j, k, 2, 2);
                     }
-                    if (d5 < d3 & d5 < d4 & d5 < d6 & d5 < d7 & d5 < d8 & d5 < d9)
+                    if (dist2 < dist0 & dist2 < dist1 & dist2 < dist3 & dist2 < dist4 & dist2 < dist5 & dist2 < dist6)
                     {
                         g.FillEllipse(Brushes.Aquamarine, j, k, 2, 2);
                     }
-                    if (d6 < d3 & d6 < d4 & d6 < d5 & d6 < d7 & d6 < d8 & d6 < d9)
+                    if (dist3 < dist0 & dist3 < dist1 & dist3 < dist2 & dist3 < dist4 & dist3 < dist5 & dist3 < dist6)
                     {
                         g.FillEllipse(Brushes.DeepPink, j, k, 2, 2);
                     }
-                    if (d7 < d3 & d7 < d4 & d7 < d5 & d7 < d6 & d7 < d8 & d7 < d9)
+                    if (dist4 < dist0 & dist4 < dist1 & dist4 < dist2 & dist4 < dist3 & dist4 < dist5 & dist4 < dist6)
                     {
                         g.FillEllipse(Brushes.DarkRed, j, k, 2, 2);
                     }
-                    if (d8 < d3 & d8 < d4 & d8 < d5 & d8 < d6 & d8 < d7 & d8 < d9)
+                    if (dist5 < dist0 & dist5 < dist1 & dist5 < dist2 & dist5 < dist3 & dist5 < dist4 & dist5 < dist6)
                     {
                         g.FillEllipse(Brushes.CadetBlue, j, k, 2, 2);
                     }
-                    if (d9 < d3 & d9 < d4 & d9 < d5 & d9 < d6 & d9 < d7 & d9 < d8)
+                    if (dist6 < dist0 & dist6 < dist1 & dist6 < dist2 & dist6 < dist3 & dist6 < dist4 & dist6 < dist5)
                     {
                         g.FillEllipse(Brushes.Green, j, k, 2, 2);
                     }
